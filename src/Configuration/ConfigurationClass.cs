@@ -1,0 +1,40 @@
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+
+namespace WheelProfile.Configuration
+{
+    public abstract class ConfigurationClass
+    {
+        #region Public methods
+
+        public static string GetExePath()
+        {
+            // CodeBase is a URI, so the result starts with "file:\", which GetConfiguration
+            // strips.
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+        }
+        #endregion
+
+        #region Protected methods
+
+        protected static string GetConfigName()
+        {
+            // File name of the assembly holding this code, with ".config" appended.
+            return Path.GetFileName(Assembly.GetExecutingAssembly().CodeBase + ".config");
+        }
+
+        protected System.Configuration.Configuration GetConfiguration()
+        {
+            System.Configuration.Configuration cfg = null;
+
+            // Opens that file from the assembly's folder rather than through the default
+            // configuration lookup.
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(GetExePath().Replace(@"file:\", ""), GetConfigName()) };
+            cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+
+            return cfg;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace WheelProfile.Entities
+{
+    /// <summary>
+    /// Expression text with numeric Min and Max bounds from Interval.
+    /// </summary>
+    public class DefinitionFunction : Interval
+    {
+        #region Public Properties
+
+        public string Expression { get; set; }
+
+        #endregion Public Properties
+    }
+}
