@@ -1,9 +1,9 @@
-using Ciloci.Flee;
+using Flee.PublicTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using WheelProfile.Entities;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 
 namespace WheelProfile.Business
 {
@@ -25,6 +25,8 @@ namespace WheelProfile.Business
         protected ExpressionContext ec = null;
         protected Dictionary<Interval, IGenericExpression<double>> eDynamics = null;
         protected ExpressionOwner eo = null;
+        // The parametric component sets its variable through this name.
+        protected ExpressionOwner parser { get { return eo; } }
         private double intervalMin = double.MaxValue;
         private double intervalMax = double.MinValue;
 

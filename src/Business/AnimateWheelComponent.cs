@@ -8,7 +8,7 @@ using WheelProfile.Configuration;
 using WheelProfile.Controls;
 using WheelProfile.Entities;
 using WheelProfile.Helper;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 using ZedGraph;
 
 namespace WheelProfile.Business

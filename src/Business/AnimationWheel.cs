@@ -3,7 +3,7 @@ using System.Linq;
 using System.Reflection;
 using WheelProfile.Configuration;
 using WheelProfile.Entities;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 using static WheelProfile.Helper.ConstantKeys;
 
 namespace WheelProfile.Business

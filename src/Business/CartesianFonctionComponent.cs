@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WheelProfile.Entities;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 
 namespace WheelProfile.Business
 {

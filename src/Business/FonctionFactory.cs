@@ -1,5 +1,5 @@
 using WheelProfile.Entities;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 using System.Collections.Generic;
 
 namespace WheelProfile.Business

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using WheelProfile.Entities;
 using WheelProfile.Exceptions;
 using WheelProfile.Helper;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 
 namespace WheelProfile.Business
 {

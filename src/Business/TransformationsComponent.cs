@@ -1,7 +1,7 @@
 using System.Linq;
 using ZedGraph;
 using WheelProfile.Entities;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 using System;
 
 namespace WheelProfile.Business

@@ -10,9 +10,8 @@ namespace WheelProfile.Configuration
 
         public static string GetExePath()
         {
-            // CodeBase is a URI, so the result starts with "file:\", which GetConfiguration
-            // strips.
-            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            // CodeBase is a URI (file:///...): its local path gives the folder on every system.
+            return Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         }
         #endregion
 

@@ -86,17 +86,16 @@ namespace WheelProfile.Configuration
             // given.
             if (DefinitionFunctionsSection.DefinitionFunctions.Cast<DefinitionFunctionsElement>().Any(o => o.Name.Equals(gf.Name, StringComparison.InvariantCultureIgnoreCase)))
             {
-                // The indexer adds without overwrite, so an existing name raises an error here
-                // instead of replacing the entry.
+                // The indexer replaces the entry saved under that name.
                 DefinitionFunctionsSection.DefinitionFunctions[gf.Name] = def;
-                DefinitionFunctionsSection.CurrentConfiguration.Save(ConfigurationSaveMode.Modified);
+                myConfiguration.Save(ConfigurationSaveMode.Modified);
             }
             else
             {
                 DefinitionFunctionsSection.DefinitionFunctions.Add(def);
                 // A full save writes every property, including defaults, so the new entry is
                 // serialized completely.
-                DefinitionFunctionsSection.CurrentConfiguration.Save(ConfigurationSaveMode.Full);
+                myConfiguration.Save(ConfigurationSaveMode.Full);
             }
         }
 
@@ -110,7 +109,7 @@ namespace WheelProfile.Configuration
                 // Removal uses the name exactly as passed, so a case-only mismatch with the stored
                 // name removes nothing.
                 DefinitionFunctionsSection.DefinitionFunctions.Remove(name);
-                DefinitionFunctionsSection.CurrentConfiguration.Save(ConfigurationSaveMode.Modified);
+                myConfiguration.Save(ConfigurationSaveMode.Modified);
             }
         }
     }

@@ -4,6 +4,21 @@ using System.Configuration;
 namespace WheelProfile.Configuration
 {
     /// <summary>
+    /// This class must be the base class of every configuration section related to the application
+    /// </summary>
+    public class MyConfigurationSection : ConfigurationSection
+    {
+        private const string XmlNamespaceConfigurationPropertyName = "xmlns";
+
+        [ConfigurationProperty(XmlNamespaceConfigurationPropertyName)]
+        public string XmlNamespace
+        {
+            get { return (string)base[XmlNamespaceConfigurationPropertyName]; }
+            set { base[XmlNamespaceConfigurationPropertyName] = value; }
+        }
+    }
+
+    /// <summary>
     /// One interval of a piecewise profile: the expression applies between the Min and Max bounds,
     /// all three kept as raw strings.
     /// </summary>
@@ -128,8 +143,7 @@ namespace WheelProfile.Configuration
         }
 
         /// <summary>
-        /// Setting by name adds without overwriting, so an existing key raises a duplicate error;
-        /// callers remove or replace first.
+        /// Setting by name replaces the element stored under that key, or adds it.
         /// </summary>
         public new DefinitionFunctionsElement this[string nom]
         {
@@ -139,6 +153,8 @@ namespace WheelProfile.Configuration
             }
             set
             {
+                if (BaseGet(nom) != null)
+                    BaseRemove(nom);
                 BaseAdd(value, false);
             }
         }

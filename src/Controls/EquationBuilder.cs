@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using WheelProfile.Entities;
 using WheelProfile.Helper;
-using WheelProfile.Helper.Enums;
+using static WheelProfile.Helper.Enums;
 using WheelProfile.Properties;
 
 namespace WheelProfile.Controls
@@ -78,6 +78,9 @@ namespace WheelProfile.Controls
 
                 dgv.Rows.Add(functionConfig.Min, functionConfig.Max, functionConfig.Expression);
             }
+            // With EditOnEnter, Mono begins editing the first added row before its values are
+            // set; the editor is reloaded from the cell, or leaving it would write the cell empty.
+            dgv.RefreshEdit();
         }
 
         #endregion
@@ -210,15 +213,15 @@ namespace WheelProfile.Controls
         #region Private methods
 
         /// <summary>
-        /// Parametric is only possible with exactly two grid rows. Only row 1 is inspected, and
-        /// only when it is not the new-row placeholder; row 0 is never read. Every other row count
-        /// gives Cartesian.
+        /// Parametric is only possible with exactly two typed rows (the new-row placeholder is not
+        /// counted). Only row 1 is inspected; row 0 is never read. Every other row count gives
+        /// Cartesian.
         /// </summary>
         private FunctionType TypeFunction
         {
             get
             {
-                if (dgv.Rows.Count != 2)
+                if (dgv.Rows.Cast<DataGridViewRow>().Count(dgvr => !dgvr.IsNewRow) != 2)
                     return FunctionType.Cartesian;
 
                 FunctionType res = FunctionType.Cartesian;

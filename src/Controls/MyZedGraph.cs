@@ -142,6 +142,8 @@ namespace WheelProfile.Controls
             // Example: a chart 600 wide and 300 high with X from 0 to 10 gives a ratio of 0.5, so
             // Y spans 5 units above its minimum.
             GraphPane pane = GraphPane;
+            // ZedGraphControl's constructor resizes the control before its pane exists.
+            if (pane == null) return;
             RectangleF chartRect = pane.Chart.Rect;
 
             // Avoid exception if width and height are negative

@@ -1,6 +1,6 @@
 namespace WheelProfile.Helper
 {
-    using Ciloci.Flee;
+    using Flee.PublicTypes;
 
     /// <summary>
     /// Compiles one Flee expression once, with System.Math imported, so it can be evaluated
