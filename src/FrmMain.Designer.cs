@@ -32,6 +32,8 @@ namespace WheelProfile
         private WheelProfile.Controls.Slide slide;
         private WheelProfile.Controls.AnimationControls animationControls;
         private System.Windows.Forms.CheckBox chkDisplayGrid;
+        private System.Windows.Forms.Label lblLanguageChoice;
+        private System.Windows.Forms.ComboBox cboLanguage;
 
         private global::System.ComponentModel.IContainer components = null;
 
@@ -83,6 +85,8 @@ namespace WheelProfile
             this.slide = new WheelProfile.Controls.Slide();
             this.animationControls = new WheelProfile.Controls.AnimationControls();
             this.chkDisplayGrid = new System.Windows.Forms.CheckBox();
+            this.lblLanguageChoice = new System.Windows.Forms.Label();
+            this.cboLanguage = new System.Windows.Forms.ComboBox();
             this.ctxGraph.SuspendLayout();
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
@@ -193,6 +197,8 @@ namespace WheelProfile
             // 
             // panelLeft
             // 
+            this.panelLeft.Controls.Add(this.cboLanguage);
+            this.panelLeft.Controls.Add(this.lblLanguageChoice);
             this.panelLeft.Controls.Add(this.chkDisplayGrid);
             this.panelLeft.Controls.Add(this.grpWheel);
             this.panelLeft.Controls.Add(this.grpGround);
@@ -386,6 +392,28 @@ namespace WheelProfile
             this.chkDisplayGrid.Text = "Grille";
             this.chkDisplayGrid.UseVisualStyleBackColor = true;
             this.chkDisplayGrid.CheckedChanged += new System.EventHandler(this.chkDisplayGrid_CheckedChanged);
+            // 
+            // lblLanguageChoice
+            // 
+            this.lblLanguageChoice.AutoSize = true;
+            this.lblLanguageChoice.Location = new System.Drawing.Point(12, 531);
+            this.lblLanguageChoice.Name = "lblLanguageChoice";
+            this.lblLanguageChoice.Size = new System.Drawing.Size(49, 13);
+            this.lblLanguageChoice.TabIndex = 3;
+            this.lblLanguageChoice.Text = "Langue :";
+            // 
+            // cboLanguage
+            // 
+            this.cboLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboLanguage.FormattingEnabled = true;
+            this.cboLanguage.Items.AddRange(new object[] {
+            "Français",
+            "English"});
+            this.cboLanguage.Location = new System.Drawing.Point(166, 528);
+            this.cboLanguage.Name = "cboLanguage";
+            this.cboLanguage.Size = new System.Drawing.Size(138, 21);
+            this.cboLanguage.TabIndex = 4;
+            this.cboLanguage.SelectedIndexChanged += new System.EventHandler(this.cboLanguage_SelectedIndexChanged);
             // 
             // FrmMain
             // 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WheelProfile.Business;
 using WheelProfile.Configuration;
@@ -48,7 +50,8 @@ namespace WheelProfile
             GraphComponent.Current.AnimationPaused += GraphComponent_AnimationPaused;
 
             LoadGrounds();
-            SetLabels();
+            // Choisir la langue applique aussi tous les libellés (SetLabels)
+            this.cboLanguage.SelectedIndex = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en" ? 1 : 0;
         }
 
         #endregion
@@ -76,6 +79,7 @@ namespace WheelProfile
             this.btnCalculateWheel.Text = Resources.BtnCalculateWheel;
             this.lblAnimateWheel.Text = Resources.LblAnimateWheel;
             this.chkDisplayGrid.Text = Resources.LblBtnDisplayGrid;
+            this.lblLanguageChoice.Text = Resources.LblLanguageChoice;
             this.equationBuilder.SetLabels();
             this.animationControls.SetLabels();
             SetStatus(statusName);
@@ -214,6 +218,18 @@ namespace WheelProfile
             if (action == Enums.TypeAnimationAction.Read)
                 SetStatus(nameof(Resources.StatusRunning));
             GraphComponent.Current.AnimateWheel(action);
+        }
+
+        private void cboLanguage_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Français : ressources neutres ; English : ressources en
+            CultureInfo culture = new CultureInfo(this.cboLanguage.SelectedIndex == 1 ? "en" : "fr");
+            Resources.Culture = culture;
+            Thread.CurrentThread.CurrentUICulture = culture;
+            ConstantKeys.SetLabels();
+            SetLabels();
+            // Les noms des courbes ont changé
+            GraphComponent.Current.ClearAllCurves();
         }
 
         private void mnuInitScale_Click(object sender, EventArgs e)

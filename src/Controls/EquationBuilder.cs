@@ -170,6 +170,8 @@ namespace WheelProfile.Controls
         public void SetLabels()
         {
             dgv.Columns[COL_FUNCTION].HeaderText = Resources.LblEqBuilderGridFunction;
+            // Mono does not repaint a column header whose text changed.
+            dgv.Invalidate();
             lblPeriod.Text = Resources.LblEqBuilderPeriod;
 
             deleteRowToolStripMenuItem.Text = Resources.DgvMnuDeleteRow;
