@@ -240,7 +240,10 @@ namespace WheelProfile
         private void mnuLogs_Click(object sender, EventArgs e)
         {
             var appender = log4net.LogManager.GetRepository().GetAppenders().OfType<log4net.Appender.FileAppender>().FirstOrDefault();
-            if (appender != null)
+            // Mono passes no plain file to the desktop's opener: xdg-open is called directly there.
+            if (appender != null && Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + appender.File + "\"");
+            else if (appender != null)
                 Process.Start(appender.File);
         }
 
@@ -251,7 +254,7 @@ namespace WheelProfile
 
         private void mnuAbout_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Resources.TitleForm + Environment.NewLine + "Version " + Application.ProductVersion, Resources.TitleForm);
+            MessageBox.Show(Resources.TitleForm + Environment.NewLine + "Version " + typeof(FrmMain).Assembly.GetName().Version, Resources.TitleForm);
         }
 
         #endregion
