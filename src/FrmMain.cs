@@ -240,10 +240,12 @@ namespace WheelProfile
         private void mnuLogs_Click(object sender, EventArgs e)
         {
             var appender = log4net.LogManager.GetRepository().GetAppenders().OfType<log4net.Appender.FileAppender>().FirstOrDefault();
+            if (appender == null)
+                return;
             // Mono passes no plain file to the desktop's opener: xdg-open is called directly there.
-            if (appender != null && Environment.OSVersion.Platform == PlatformID.Unix)
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
                 Process.Start("xdg-open", "\"" + appender.File + "\"");
-            else if (appender != null)
+            else
                 Process.Start(appender.File);
         }
 
