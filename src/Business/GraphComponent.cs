@@ -480,6 +480,9 @@ namespace WheelProfile.Business
 
         private void _awc_AnimationProgress(ZedGraph.PointPairList ppl, double x)
         {
+            // The progress arrives on the animation's thread: the curves are changed on the UI thread.
+            UIThreadInvoke(new Action(() =>
+            {
             RepereWheel.WheelX = x;
             CurveWheel.Points = ppl;
             var ppl2 = (ZedGraph.PointPairList)CurveMoyeu.Points;
@@ -490,6 +493,7 @@ namespace WheelProfile.Business
             // Invalidate is used instead of Refresh, which queues a repaint rather than painting
             // immediately.
             this.ZedGraph.Invalidate();
+            }));
         }
 
         /// <summary>
