@@ -192,18 +192,18 @@ namespace WheelProfile.Controls
             double xmin = pane.CurveList.Select(o => ((PointPairList)o.Points).Min(u => u.X)).Min();
             double xmax = pane.CurveList.Select(o => ((PointPairList)o.Points).Max(u => u.X)).Max();
 
-            // Both minima are rounded up and capped at 0, so each axis starts at 0 or below. For
-            // example, Y from -2.5 to 4.1 becomes -2 to 5.
-            ymin = Math.Min(Math.Ceiling(ymin), 0);
+            // Both minima are rounded down and capped at 0, so each axis starts at 0 or below. For
+            // example, Y from -2.5 to 4.1 becomes -3 to 5.
+            ymin = Math.Min(Math.Floor(ymin), 0);
             ymax = Math.Ceiling(ymax);
             double ratio = chartRect.Height / (ymax - ymin);
 
             pane.YAxis.Scale.Min = ymin;
             pane.YAxis.Scale.Max = ymax;
 
-            pane.XAxis.Scale.Min = Math.Min(Math.Ceiling(xmin), 0);
-            // Example: a chart 400 wide and 200 high with Y from -2 to 5 gives 200/7 ≈ 28.6 px per
-            // unit, so X spans 14 units from its minimum.
+            pane.XAxis.Scale.Min = Math.Min(Math.Floor(xmin), 0);
+            // Example: a chart 400 wide and 200 high with Y from -3 to 5 gives 200/8 = 25 px per
+            // unit, so X spans 16 units from its minimum.
             pane.XAxis.Scale.Max = pane.XAxis.Scale.Min + chartRect.Width / ratio;
 
             pane.AxisChange();

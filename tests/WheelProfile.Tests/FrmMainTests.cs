@@ -82,6 +82,15 @@ namespace WheelProfile.Tests
         }
 
         [Fact]
+        public void Reset_scale_keeps_every_curve_in_the_y_range()
+        {
+            Generate("Carré");
+            Find<MyZedGraph>(form, "zgc").ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Name == "mnuInitScale").PerformClick();
+
+            Assert.All(Pane.CurveList.SelectMany(c => (PointPairList)c.Points), p => Assert.InRange(p.Y, Pane.YAxis.Scale.Min, Pane.YAxis.Scale.Max));
+        }
+
+        [Fact]
         public void Parametric_carre_is_drawn_as_a_curve_not_a_flat_line()
         {
             Generate("Carré paramétrique");
