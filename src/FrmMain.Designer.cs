@@ -376,7 +376,7 @@ namespace WheelProfile
             // 
             this.animationControls.Location = new System.Drawing.Point(6, 141);
             this.animationControls.Name = "animationControls";
-            this.animationControls.Size = new System.Drawing.Size(122, 31);
+            this.animationControls.Size = new System.Drawing.Size(150, 31);
             this.animationControls.TabIndex = 5;
             this.animationControls.Action += new WheelProfile.Controls.AnimationControls.ActionEventHandler(this.animationControls_Action);
             // 
