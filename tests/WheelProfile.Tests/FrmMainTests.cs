@@ -70,12 +70,12 @@ namespace WheelProfile.Tests
             double hub = double.Parse(Find<TextBox>(form, "txtWheelHeight").Text);
             Assert.InRange(hub, -0.02, 0.02);
             // A square around its hub: corners at √2, middles of the sides at 1.
-            var radii = Curve(ConstantKeys.CURVE_WHEEL_NAME).Select(p => Math.Sqrt(p.X * p.X + (p.Y - hub) * (p.Y - hub))).ToList();
+            var wheel = Curve(ConstantKeys.CURVE_WHEEL_NAME);
+            var radii = wheel.Select(p => Math.Sqrt(p.X * p.X + (p.Y - hub) * (p.Y - hub))).ToList();
             Assert.InRange(radii.Max(), 1.39, 1.43);
             Assert.InRange(radii.Min(), 0.98, 1.02);
             // At rest the wheel stands on the ground: no point below it, the lowest one on it.
             var ground = Curve(ConstantKeys.CURVE_GROUND_NAME);
-            var wheel = Curve(ConstantKeys.CURVE_WHEEL_NAME);
             Assert.All(wheel, p => Assert.True(p.Y > ground.InterpolateX(p.X) - 0.01, p.ToString()));
             var lowest = wheel.OrderBy(p => p.Y).First();
             Assert.InRange(lowest.Y - ground.InterpolateX(lowest.X), -0.01, 0.01);
