@@ -67,9 +67,9 @@ namespace WheelProfile.Business
                 {
                     result.Points.Add(thetaWheel, wheelRadius);
                 }
-                // Caps the outline at about 9000 points, so a wheel that never completes a turn
-                // still ends the loop.
-                if (result.Points.Count > 9000)
+                // Caps the outline at about 9000 points or 9000 steps, so a wheel that never
+                // completes a turn, or whose radius is never positive, still ends the loop.
+                if (result.Points.Count > 9000 || CurrentRange - InitRange > 9000 * delta)
                 {
                     break;
                 }

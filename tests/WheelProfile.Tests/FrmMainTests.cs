@@ -122,6 +122,12 @@ namespace WheelProfile.Tests
             var slide = Find<Slide>(form, "slide");
             slide.Value = slide.Maximum / 2;
             Assert.InRange(Curve(ConstantKeys.CURVE_WHEEL_MOYEU_NAME)[0].X, 2.5, 4);
+
+            // A hub below the ground everywhere gives no wheel outline, and the click returns.
+            Find<TextBox>(form, "txtWheelHeight").Text = "-5";
+            Click(form, "btnCalculateWheel");
+            Assert.Equal(-5, Curve(ConstantKeys.CURVE_WHEEL_MOYEU_LINE_NAME)[0].Y);
+            Assert.Single(Curve(ConstantKeys.CURVE_WHEEL_NAME));
         }
 
         [Fact]
