@@ -225,12 +225,13 @@ namespace WheelProfile.Configuration
         }
 
         /// <summary>
-        /// Items are keyed by their expression text, so two intervals sharing the same expression
-        /// collide even if their bounds differ.
+        /// Items are keyed by their bounds and expression text, so two intervals sharing the same
+        /// expression stay apart when their bounds differ.
         /// </summary>
         protected override Object GetElementKey(ConfigurationElement element)
         {
-            return ((ItemDefinitionFunctionsElement)element).Expression;
+            ItemDefinitionFunctionsElement item = (ItemDefinitionFunctionsElement)element;
+            return item.Min + ";" + item.Max + ";" + item.Expression;
         }
 
         public new ItemDefinitionFunctionsElement this[string nom]
