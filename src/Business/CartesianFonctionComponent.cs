@@ -83,9 +83,9 @@ namespace WheelProfile.Business
 
                 if (Equal(Yc, yvalue, 0.00001)) find = true;
 
-                // If the curve rises just after c, the search keeps the upper half, otherwise the
-                // lower half.
-                if (Ycprime - Yc > 0)
+                // A curve rising just after c and still below the wanted height, or falling and
+                // still above it, keeps the upper half, otherwise the lower half.
+                if ((Ycprime - Yc > 0) == (Yc < yvalue))
                 {
                     a = c;
                 }
