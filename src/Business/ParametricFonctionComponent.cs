@@ -14,7 +14,7 @@ namespace WheelProfile.Business
 
         /// <summary>
         /// Maps t to a point; outside the base interval of a periodic curve the x coordinate is
-        /// shifted by whole periods, while y is read from t folded back into the interval.
+        /// shifted by whole x spans of the interval, while y is read from t folded back into it.
         /// </summary>
         public override Point Evaluate(double t)
         {
@@ -42,15 +42,15 @@ namespace WheelProfile.Business
 
                     if (t >= Interval.Max)
                     {
-                        // HautLast cancels out, leaving folded x plus NbPeriodSeeked periods.
-                        return new Point(HautLast + NbPeriodSeeked * Period + this.eDynamics.First().Value.Evaluate() - HautLast,
+                        // Folded x plus NbPeriodSeeked x spans, from HautLast at Min to BasFirst at
+                        // Max.
+                        return new Point(NbPeriodSeeked * (BasFirst - HautLast) + this.eDynamics.First().Value.Evaluate(),
                                           this.eDynamics.Last().Value.Evaluate());
                     }
                     if (t < Interval.Min)
                     {
-                        // Here BasFirst cancels out, leaving folded x minus NbPeriodSeeked
-                        // periods.
-                        return new Point(BasFirst - NbPeriodSeeked * Period + (this.eDynamics.First().Value.Evaluate() - BasFirst),
+                        // Here folded x minus NbPeriodSeeked x spans.
+                        return new Point(this.eDynamics.First().Value.Evaluate() - NbPeriodSeeked * (BasFirst - HautLast),
                                          this.eDynamics.Last().Value.Evaluate());
                     }
                 }

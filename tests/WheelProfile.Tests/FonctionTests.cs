@@ -19,5 +19,13 @@ namespace WheelProfile.Tests
             Assert.Equal(3, Create(FunctionType.Cartesian, 10, "x").EvaluateReverse(3), 4);
             Assert.Equal(3, Create(FunctionType.Cartesian, 10, "-x").EvaluateReverse(-3), 4);
         }
+
+        [Fact]
+        public void Parametric_x_goes_on_by_its_span_over_the_interval_outside_it()
+        {
+            var f = Create(FunctionType.Parametric, 1, "2*t", "t*t");
+            Assert.Equal(3, f.Evaluate(1.5).X, 6);
+            Assert.Equal(-1, f.Evaluate(-0.5).X, 6);
+        }
     }
 }
