@@ -95,7 +95,7 @@ namespace WheelProfile.Controls
                     break;
 
                 case Enums.TypeAnimationAction.Pause:
-                    Btn_Click(chkRead, new EventArgs());
+                    Btn_Click(chkPause, new EventArgs());
                     break;
 
                 case Enums.TypeAnimationAction.Read:
