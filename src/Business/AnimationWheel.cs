@@ -99,9 +99,11 @@ namespace WheelProfile.Business
         /// </summary>
         public void Read(ProfileFunctionWheel originalWheel, ProfileFunctionExt pfGround, double hauteur, double xmin, double xmax)
         {
-            if ((typeAction == TypeAnimationAction.Forward || typeAction == TypeAnimationAction.Backward) && mTimer != null)
+            // After Forward or Backward, paused or not, Read goes on forward at the default delay.
+            if (mTimer != null)
             {
                 mTimer.Period = MyConfiguration.Current.DefaultDelayThread;
+                readDirection = 1;
             }
             typeAction = TypeAnimationAction.Read;
             if (ispause)

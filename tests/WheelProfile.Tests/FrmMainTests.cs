@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WheelProfile.Business;
 using WheelProfile.Configuration;
@@ -158,6 +159,33 @@ namespace WheelProfile.Tests
 
             Assert.True(furthest > Pane.XAxis.Scale.Max - Pane.XAxis.Scale.Min - 0.1);
             Assert.Equal(Enums.TypeAnimationAction.Stop, Find<AnimationControls>(form, "animationControls").CurrentAction);
+        }
+
+        [Fact]
+        public void Pause_holds_the_wheel_and_read_after_backward_rolls_forward_at_normal_speed()
+        {
+            Generate("Carré");
+            var controls = Find<AnimationControls>(form, "animationControls");
+            var status = FindItem(form, "statusStrip", "lblStatus");
+            Func<double> hub = () => Curve(ConstantKeys.CURVE_WHEEL_MOYEU_NAME)[0].X;
+
+            controls.SetButton(Enums.TypeAnimationAction.Read);
+            Assert.True(WaitFor(() => hub() > 2, 30000));
+            Find<CheckBox>(form, "chkBackward").Checked = true;
+            controls.SetButton(Enums.TypeAnimationAction.Backward);
+            Assert.True(WaitFor(() => hub() < 1.5, 10000));
+            controls.SetButton(Enums.TypeAnimationAction.Pause);
+            Assert.Equal(Enums.TypeAnimationAction.Pause, controls.CurrentAction);
+            Assert.True(WaitFor(() => status.Text == Resources.StatusPause, 5000));
+            double paused = hub();
+
+            controls.SetButton(Enums.TypeAnimationAction.Read);
+            Assert.True(WaitFor(() => hub() > paused + 0.5, 10000));
+            var animation = typeof(GraphComponent).GetField("_awc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GraphComponent.Current);
+            Assert.Equal(MyConfiguration.Current.DefaultDelayThread,
+                ((Business.Timer)typeof(AnimationWheel).GetField("mTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(animation)).Period);
+            controls.SetButton(Enums.TypeAnimationAction.Stop);
+            Assert.True(WaitFor(() => status.Text == Resources.StatusReady, 5000));
         }
 
         [Fact]
