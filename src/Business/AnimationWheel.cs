@@ -123,6 +123,7 @@ namespace WheelProfile.Business
                 ispause = false;
                 x = axisXMin;
                 readDirection = 1;
+                if (mTimer != null) mTimer.Dispose();
                 mTimer = new Timer() { Period = MyConfiguration.Current.DefaultDelayThread };
                 mTimer.Tick += Run;
                 mTimer.Start();
