@@ -494,6 +494,7 @@ namespace WheelProfile.Business
             // immediately.
             this.ZedGraph.Invalidate();
             }));
+            AnimationProgress?.Invoke(x);
         }
 
         /// <summary>

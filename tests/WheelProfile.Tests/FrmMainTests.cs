@@ -147,7 +147,9 @@ namespace WheelProfile.Tests
         {
             Generate("Carré");
             var status = FindItem(form, "statusStrip", "lblStatus");
-            double furthest = 0;
+            double furthest = 0, reported = 0;
+            GraphComponent.AnimationProgressEventHandler progress = x => reported = Math.Max(reported, x);
+            GraphComponent.Current.AnimationProgress += progress;
 
             Find<AnimationControls>(form, "animationControls").SetButton(Enums.TypeAnimationAction.Read);
             Assert.Equal(Resources.StatusRunning, status.Text);
@@ -156,8 +158,10 @@ namespace WheelProfile.Tests
                 furthest = Math.Max(furthest, Curve(ConstantKeys.CURVE_WHEEL_MOYEU_NAME)[0].X);
                 return status.Text == Resources.StatusReady;
             }, 90000));
+            GraphComponent.Current.AnimationProgress -= progress;
 
             Assert.True(furthest > Pane.XAxis.Scale.Max - Pane.XAxis.Scale.Min - 0.1);
+            Assert.True(reported > Pane.XAxis.Scale.Max - Pane.XAxis.Scale.Min - 0.1);
             Assert.Equal(Enums.TypeAnimationAction.Stop, Find<AnimationControls>(form, "animationControls").CurrentAction);
         }
 
