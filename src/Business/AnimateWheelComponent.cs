@@ -141,9 +141,13 @@ namespace WheelProfile.Business
                 }
                 lastDx = d - ax.Scale.Min;
                 moyeuX = lastDx; 
+                // The curves belong to the control: they are changed on its thread.
+                UIThreadInvoke(() =>
+                {
                 movedWheel.Points = MoveWheel(lastDx, h);
                 // The hub is moved by h on each step, so its position accumulates over the steps.
                 movedCentreWheel.Points = TransformationsComponent.Translate((PointPairList)movedCentreWheel.Points, new Point(h, 0));
+                });
                 if (_action == TypeAnimationAction.Forward || _action == TypeAnimationAction.Backward)
                 {
                     // The TimeSpan constructor takes ticks of 100 ns, so these delays are ticks
@@ -154,7 +158,7 @@ namespace WheelProfile.Business
                 {
                     Thread.Sleep(new TimeSpan(defaultDelayThread));
                 }
-                ZedGraph.Invalidate();
+                UIThreadInvoke(ZedGraph.Invalidate);
 
             }
 
