@@ -148,6 +148,7 @@ namespace WheelProfile.Business
                 // The hub is moved by h on each step, so its position accumulates over the steps.
                 movedCentreWheel.Points = TransformationsComponent.Translate((PointPairList)movedCentreWheel.Points, new Point(h, 0));
                 });
+                AnimationProgress?.Invoke(lastDx);
                 if (_action == TypeAnimationAction.Forward || _action == TypeAnimationAction.Backward)
                 {
                     // The TimeSpan constructor takes ticks of 100 ns, so these delays are ticks

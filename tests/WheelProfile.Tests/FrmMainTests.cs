@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using WheelProfile.Business;
 using WheelProfile.Configuration;
 using WheelProfile.Controls;
+using WheelProfile.Entities;
 using WheelProfile.Helper;
 using WheelProfile.Properties;
 using Xunit;
@@ -190,6 +191,22 @@ namespace WheelProfile.Tests
                 ((Business.Timer)typeof(AnimationWheel).GetField("mTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(animation)).Period);
             controls.SetButton(Enums.TypeAnimationAction.Stop);
             Assert.True(WaitFor(() => status.Text == Resources.StatusReady, 5000));
+        }
+
+        [Fact]
+        public void AnimateWheelComponent_reports_its_progress_along_the_axis()
+        {
+            Generate("Carré");
+            var ground = new ProfileFunctionExt { TypeFunction = Enums.FunctionType.Cartesian, DefinitionFunctions = Find<EquationBuilder>(form, "equationBuilder").Expressions,
+                Points = Curve(ConstantKeys.CURVE_GROUND_NAME) };
+            double height = double.Parse(Find<TextBox>(form, "txtWheelHeight").Text), reported = 0;
+
+            using (var animation = new AnimateWheelComponent(GraphComponent.Current.ZedGraph, WheelComponent.CalculatePoints(ground, height), ground, height))
+            {
+                animation.AnimationProgress += dx => reported = dx;
+                animation.RequestAction(Enums.TypeAnimationAction.Read);
+                Assert.True(WaitFor(() => reported > Pane.XAxis.Scale.Max - Pane.XAxis.Scale.Min - 0.1, 20000));
+            }
         }
 
         [Fact]
