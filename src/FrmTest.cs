@@ -113,7 +113,7 @@ namespace WheelProfile
             GraphPane gp = zgc.GraphPane;
 
             this.propg2.SelectedObject = gp;
-            this.propgXAxis.SelectedObject = gp.Chart;
+            this.propgXAxis.SelectedObject = gp.XAxis;
             this.propgYAxis.SelectedObject = gp.YAxis;
 
             zgc.AutoScaleMode = AutoScaleMode.None;
