@@ -180,7 +180,11 @@ namespace WheelProfile.Business
         {
             // effacement ancien sol
             if (listOfCurves.Any(o => o.Value.TypeCurve == CurveType.Ground))
-                listOfCurves.Remove(listOfCurves.First(o => o.Value.TypeCurve == CurveType.Ground).Key);
+            {
+                string oldGround = listOfCurves.First(o => o.Value.TypeCurve == CurveType.Ground).Key;
+                listOfCurves.Remove(oldGround);
+                if (oldGround != name) ZedGraph.DeleteCurveByName(oldGround);
+            }
 
             // Zero periods falls back to 3, so the wheel height and the drawn range are never
             // computed from a zero period count.
