@@ -25,8 +25,6 @@ namespace WheelProfile.Business
         protected ExpressionContext ec = null;
         protected Dictionary<Interval, IGenericExpression<double>> eDynamics = null;
         protected ExpressionOwner eo = null;
-        // The parametric component sets its variable through this name.
-        protected ExpressionOwner parser { get { return eo; } }
         private double intervalMin = double.MaxValue;
         private double intervalMax = double.MinValue;
 

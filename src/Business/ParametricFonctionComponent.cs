@@ -22,40 +22,39 @@ namespace WheelProfile.Business
             // returned.
             if (this.eDynamics.Count == 0) return new Point(double.NaN, double.NaN);
             double TrueT = t,
-            BasFirst = 0,
-            HautLast = 0;
+            XAtMax = 0,
+            XAtMin = 0;
             if (!Double.IsNaN(Period) && !Double.IsInfinity(Period))
             {
                 // Only values outside [Min, Max) need folding; inside the interval t is used as
                 // is.
                 if (t >= Interval.Max || t < Interval.Min)
                 {
-                    this.parser.T = Interval.Max;
-                    BasFirst = this.eDynamics.First().Value.Evaluate();
-                    this.parser.T = Interval.Min;
-                    HautLast = this.eDynamics.First().Value.Evaluate();
+                    this.eo.T = Interval.Max;
+                    XAtMax = this.eDynamics.First().Value.Evaluate();
+                    this.eo.T = Interval.Min;
+                    XAtMin = this.eDynamics.First().Value.Evaluate();
                     // Number of whole periods between Interval.Min and t, as a positive count, so
                     // the sign of the shift comes from the branch below.
                     double NbPeriodSeeked = Math.Abs(Math.Floor((TrueT - Interval.Min)/Period));
                     TrueT = SetVariableInInterval(t);
-                    this.parser.T = TrueT;
+                    this.eo.T = TrueT;
 
                     if (t >= Interval.Max)
                     {
-                        // Folded x plus NbPeriodSeeked x spans, from HautLast at Min to BasFirst at
-                        // Max.
-                        return new Point(NbPeriodSeeked * (BasFirst - HautLast) + this.eDynamics.First().Value.Evaluate(),
+                        // Folded x plus NbPeriodSeeked x spans, each XAtMax - XAtMin.
+                        return new Point(NbPeriodSeeked * (XAtMax - XAtMin) + this.eDynamics.First().Value.Evaluate(),
                                           this.eDynamics.Last().Value.Evaluate());
                     }
                     if (t < Interval.Min)
                     {
                         // Here folded x minus NbPeriodSeeked x spans.
-                        return new Point(this.eDynamics.First().Value.Evaluate() - NbPeriodSeeked * (BasFirst - HautLast),
+                        return new Point(this.eDynamics.First().Value.Evaluate() - NbPeriodSeeked * (XAtMax - XAtMin),
                                          this.eDynamics.Last().Value.Evaluate());
                     }
                 }
             }
-            this.parser.T = TrueT;
+            this.eo.T = TrueT;
             return new Point(this.eDynamics.First().Value.Evaluate(), this.eDynamics.Last().Value.Evaluate());
         }
 
