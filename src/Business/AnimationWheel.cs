@@ -56,7 +56,7 @@ namespace WheelProfile.Business
             axisXMax = xmax;
             // The step follows the spacing of a Cartesian ground; otherwise it is π/200, which
             // makes 400 steps per turn.
-            h = ProfileGround.TypeFunction == FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : Math.PI / 200;
+            h = ProfileGround.TypeFunction == FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : CALCULATION_STEP;
             x = axisXMin;
             readDirection = 1;
         }
@@ -119,7 +119,7 @@ namespace WheelProfile.Business
                 hubY = hauteur;
                 axisXMin = xmin;
                 axisXMax = xmax;
-                h = ProfileGround.TypeFunction == FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : Math.PI / 200;
+                h = ProfileGround.TypeFunction == FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : CALCULATION_STEP;
                 ispause = false;
                 x = axisXMin;
                 readDirection = 1;

@@ -74,12 +74,12 @@ namespace WheelProfile.Business
             if (Equal(Yb, yvalue, 0.00001)) return b;
 
             // At most 40 halvings; the tolerance is 1e-5 on the height.
-            while (!find && it < 40)
+            while (!find && it < Helper.ConstantKeys.DICHOTOMY_ITERATION)
             {
                 c = (a + b) / 2;
                 double Yc = Evaluate(c).Y;
                 // Slope probe one step ahead: 0.5 * PI / 100 ≈ 0.0157 rad.
-                double Ycprime = Evaluate((c + 0.5 * Math.PI / 100)).Y;
+                double Ycprime = Evaluate(c + Helper.ConstantKeys.CALCULATION_STEP).Y;
 
                 if (Equal(Yc, yvalue, 0.00001)) find = true;
 

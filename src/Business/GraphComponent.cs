@@ -213,7 +213,7 @@ namespace WheelProfile.Business
             var xmax = (nbPeriodWheel * (fonctiontemp.Interval.Max - xmin)) + xmin;
 
             // calul du pas
-            var h = functionType == FunctionType.Cartesian ? (xmax - xmin) / this.ZedGraph.ChartZone.Width : (Math.PI / 200);
+            var h = functionType == FunctionType.Cartesian ? (xmax - xmin) / this.ZedGraph.ChartZone.Width : ConstantKeys.CALCULATION_STEP;
 
             // ajout périodicité
             courbe.Period = fonctiontemp.Period;
@@ -405,7 +405,7 @@ namespace WheelProfile.Business
                         // The ground is resampled over the currently visible range, not the
                         // original interval, so zooming out extends it using the same step rule as
                         // AddGroundCurve.
-                        var h = b.Value.TypeFunction == FunctionType.Cartesian ? (xmax - xmin) / this.ZedGraph.ChartZone.Width : (Math.PI / 200);
+                        var h = b.Value.TypeFunction == FunctionType.Cartesian ? (xmax - xmin) / this.ZedGraph.ChartZone.Width : ConstantKeys.CALCULATION_STEP;
 
                         // calcul des points de la courbe
                         b.Value.Points = CalculatePoints(b.Value.TypeFunction, b.Value.DefinitionFunctions, xmin, xmax, h);

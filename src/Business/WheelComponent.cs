@@ -40,7 +40,7 @@ namespace WheelProfile.Business
             double InitRange = CurrentRange;
             // Cartesian steps follow the spacing of the first two ground points, so Points must
             // hold at least two; other types use 2π/400.
-            double delta = ProfileGround.TypeFunction == Helper.Enums.FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : (2 * Math.PI) / 400;
+            double delta = ProfileGround.TypeFunction == Helper.Enums.FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : ConstantKeys.CALCULATION_STEP;
             var basepoint = function.Evaluate(CurrentRange);
             wheelRadius = height - basepoint.Y;
             double preRadius = basepoint.X;
@@ -69,7 +69,7 @@ namespace WheelProfile.Business
                 }
                 // Caps the outline at about 9000 points or 9000 steps, so a wheel that never
                 // completes a turn, or whose radius is never positive, still ends the loop.
-                if (result.Points.Count > 9000 || CurrentRange - InitRange > 9000 * delta)
+                if (result.Points.Count > ConstantKeys.MAX_NB_POINTS_WHEEL || CurrentRange - InitRange > ConstantKeys.MAX_NB_POINTS_WHEEL * delta)
                 {
                     break;
                 }
@@ -100,7 +100,7 @@ namespace WheelProfile.Business
             double longueurCourbe = nbPeriod * WheelComponent.CalculateCurveLength(typefunction, pfeGroudFunctions);
             // Step size of 2π/400 in the curve parameter, also used as the tolerance on the turned
             // angle.
-            double _500100 = (2 * Math.PI) / 400;
+            double step = ConstantKeys.CALCULATION_STEP;
             double min = 0;
             double tetraR = 0;
             double res = 0;
@@ -111,7 +111,7 @@ namespace WheelProfile.Business
             double bornemin = function.Interval.Min;
             double bornemax = nbPeriod * (function.Interval.Max - bornemin) + bornemin;
             // At most 40 bisection steps; if none lands within tolerance, -1 is returned.
-            while (!found && iteration < 40)
+            while (!found && iteration < ConstantKeys.DICHOTOMY_ITERATION)
             {
                 iteration++;
 
@@ -122,7 +122,7 @@ namespace WheelProfile.Business
                 var basepoint = function.Evaluate(bornemin);
                 var preBasepoint = basepoint;
 
-                for (double i = bornemin + _500100; i <= bornemax; i += _500100)
+                for (double i = bornemin + step; i <= bornemax; i += step)
                 {
                     var point = function.Evaluate(i);
                     res = min - preBasepoint.Y;
@@ -142,7 +142,7 @@ namespace WheelProfile.Business
                 }
 
                 // Accepted when the turned angle is within one step of 2π.
-                if (tetraR >= 2 * Math.PI - _500100 && tetraR <= 2 * Math.PI + _500100)
+                if (tetraR >= 2 * Math.PI - step && tetraR <= 2 * Math.PI + step)
                 {
                     found = true;
                 }
@@ -184,7 +184,7 @@ namespace WheelProfile.Business
             IFonction Ground = FonctionFactory.CreateFonction(typefunction, dfs);
             double ibornemin = Ground.Interval.Min;
             double ibornemax = Ground.Interval.Max;
-            double interval = (2 * Math.PI) / 400;
+            double interval = ConstantKeys.CALCULATION_STEP;
             double longueur = 0;
             var basePoint = Ground.Evaluate(ibornemin);
             for (double i = ibornemin + interval; i <= ibornemax + interval; i += interval)
