@@ -43,7 +43,7 @@ namespace WheelProfile.Business
             double delta = ProfileGround.TypeFunction == Helper.Enums.FunctionType.Cartesian ? ProfileGround.Points[1].X - ProfileGround.Points[0].X : ConstantKeys.CALCULATION_STEP;
             var basepoint = function.Evaluate(CurrentRange);
             wheelRadius = height - basepoint.Y;
-            double preRadius = basepoint.X;
+            double preX = basepoint.X;
          
             // The first polar sample lies at angle 0, radius height minus the ground's first Y.
             result.Points.Add(new PointPair(thetaWheel, wheelRadius));
@@ -58,10 +58,10 @@ namespace WheelProfile.Business
                     // Ground advance divided by radius gives the wheel angle turned, as in rolling
                     // without slipping; it is skipped when the radius is not positive, avoiding a
                     // division by zero.
-                    thetaWheel += (basepoint.X - preRadius) / wheelRadius;
+                    thetaWheel += (basepoint.X - preX) / wheelRadius;
                 }
                 wheelRadius = height - basepoint.Y;
-                preRadius = basepoint.X;
+                preX = basepoint.X;
                 // Points with a non-positive radius are dropped from the outline.
                 if (wheelRadius > 0)
                 {
@@ -92,22 +92,22 @@ namespace WheelProfile.Business
         //calcul du profil de la meule à partir du sol par methode dichotomie debut
         /// <param name="nbPeriod">nombre de periode</param>
         /// <param name="maxGround">Grande Hauteur</param>
-        public static double CalculateHeight(Helper.Enums.FunctionType typefunction, System.Collections.Generic.List<DefinitionFunction> pfeGroudFunctions, int nbPeriod, double maxGround)
+        public static double CalculateHeight(Helper.Enums.FunctionType typefunction, System.Collections.Generic.List<DefinitionFunction> groundFunctions, int nbPeriod, double maxGround)
         {
             // Bisection between max and the curve length for the hub height at which one wheel
             // turn covers nbPeriod periods of ground.
             double max = maxGround;
-            double longueurCourbe = nbPeriod * WheelComponent.CalculateCurveLength(typefunction, pfeGroudFunctions);
+            double longueurCourbe = nbPeriod * WheelComponent.CalculateCurveLength(typefunction, groundFunctions);
             // Step size of 2π/400 in the curve parameter, also used as the tolerance on the turned
             // angle.
             double step = ConstantKeys.CALCULATION_STEP;
-            double min = 0;
-            double tetraR = 0;
-            double res = 0;
+            double height = 0;
+            double thetaWheel = 0;
+            double radius = 0;
 
             bool found = false;
             double iteration = 0;
-            IFonction function = FonctionFactory.CreateFonction(typefunction, pfeGroudFunctions);
+            IFonction function = FonctionFactory.CreateFonction(typefunction, groundFunctions);
             double bornemin = function.Interval.Min;
             double bornemax = nbPeriod * (function.Interval.Max - bornemin) + bornemin;
             // At most 40 bisection steps; if none lands within tolerance, -1 is returned.
@@ -115,9 +115,9 @@ namespace WheelProfile.Business
             {
                 iteration++;
 
-                min = (max + longueurCourbe) / 2;
+                height = (max + longueurCourbe) / 2;
                 //init
-                tetraR = 0;
+                thetaWheel = 0;
 
                 var basepoint = function.Evaluate(bornemin);
                 var preBasepoint = basepoint;
@@ -125,55 +125,55 @@ namespace WheelProfile.Business
                 for (double i = bornemin + step; i <= bornemax; i += step)
                 {
                     var point = function.Evaluate(i);
-                    res = min - preBasepoint.Y;
+                    radius = height - preBasepoint.Y;
 
                     // The candidate height is below the ground here, so the sweep stops and the
                     // height is raised.
-                    if (res < 0)
+                    if (radius < 0)
                     {
                         break;
                     }
 
-                    if (res > 0)
+                    if (radius > 0)
                     {
-                        tetraR += (point.X - preBasepoint.X) / res;
+                        thetaWheel += (point.X - preBasepoint.X) / radius;
                     }
                     preBasepoint = point;
                 }
 
                 // Accepted when the turned angle is within one step of 2π.
-                if (tetraR >= 2 * Math.PI - step && tetraR <= 2 * Math.PI + step)
+                if (thetaWheel >= 2 * Math.PI - step && thetaWheel <= 2 * Math.PI + step)
                 {
                     found = true;
                 }
                 else
                 {
-                    if (res > 0)
+                    if (radius > 0)
                     {
                         // Too much turning means the radius is too small, so the lower bound moves
                         // up.
-                        if (tetraR > 2 * Math.PI)
+                        if (thetaWheel > 2 * Math.PI)
                         {
                             //augmenter max
-                            max = min;
+                            max = height;
                         }
                         else
                         {
                             //diminuer la longueur
-                            longueurCourbe = min;
+                            longueurCourbe = height;
                         }
                     }
                     else
                     {
                         //augmenter max
-                        max = min;
+                        max = height;
                     }
                 }
             }
             if (found)
             {
                 TraceMessage.TraceInfoMessage(log, string.Format(Properties.Resources.MsgNumberIteration_0_1, iteration, nbPeriod), "CalculateHeight");
-                return min;
+                return height;
             }
             return -1;
         }
