@@ -25,14 +25,10 @@ namespace WheelProfile.Configuration
 
         protected System.Configuration.Configuration GetConfiguration()
         {
-            System.Configuration.Configuration cfg = null;
-
             // Opens that file from the assembly's folder rather than through the default
             // configuration lookup.
-            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(GetExePath().Replace(@"file:\", ""), GetConfigName()) };
-            cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-
-            return cfg;
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(GetExePath(), GetConfigName()) };
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
         }
         #endregion
     }
