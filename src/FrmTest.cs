@@ -66,7 +66,7 @@ namespace WheelProfile
                 listPoints.Add(x, y);
             }
 
-            LineItem cItem = gp.AddCurve("test1", listPoints, Color.Brown, ZedGraph.SymbolType.None);
+            gp.AddCurve("test1", listPoints, Color.Brown, ZedGraph.SymbolType.None);
 
             // AxisChange recalculates the automatic scales so the new points are taken into
             // account before the repaint.
@@ -99,7 +99,7 @@ namespace WheelProfile
             }
 
 
-            LineItem cItem = gp.AddCurve("test2", listPoints, Color.Green, ZedGraph.SymbolType.None);
+            gp.AddCurve("test2", listPoints, Color.Green, ZedGraph.SymbolType.None);
 
             zgc.AxisChange();
 
@@ -177,7 +177,6 @@ namespace WheelProfile
 
         private void btnPan_Click(object sender, EventArgs e)
         {
-            GraphPane gp = zgc.GraphPane;
         }
 
         private void InitScale()

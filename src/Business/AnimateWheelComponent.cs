@@ -193,7 +193,6 @@ namespace WheelProfile.Business
             double t = 0;
             bool found = false;
             double px = 0;
-            double totalRot = 0;
             while (!found && t < x)
             {
                 PointPair p1 = OriginalWheel.Points[0];
@@ -224,7 +223,6 @@ namespace WheelProfile.Business
                     }
 
                     px = 2 * Math.PI;
-                    totalRot += px;
                 }
             }
             return RotateWheel(px);

@@ -158,7 +158,7 @@ namespace WheelProfile.Business
 
         /// <summary>
         /// Same search as the threaded component: the angle whose cumulative radius × Δangle
-        /// reaches dx. Without totalRot, each pass starts over within one turn.
+        /// reaches dx. As there, each pass starts over within one turn.
         /// </summary>
         public ZedGraph.PointPairList MoveWheel(double dx)
         {

@@ -24,10 +24,9 @@ namespace WheelProfile.Business
             // With no expressions there is nothing to evaluate, so the height is NaN.
             if (eDynamics.Count == 0)
                 return new Point(x, double.NaN);
-            double x_interval = x;
             // The angle is mapped into the profile's interval before lookup, but the returned
             // point keeps the caller's original x.
-            x_interval = SetVariableInInterval(x);
+            double x_interval = SetVariableInInterval(x);
             eo.X = x_interval;
             // A single expression applies to every angle, whatever its interval bounds.
             if (eDynamics.Count == 1)

@@ -29,7 +29,7 @@ namespace WheelProfile.Business
             if (typefunction == FunctionType.Polar)
             {
                 result.AddRange(points.Select(o => new PointPair(o.X + angle, o.Y)));
-                result = typefunction == FunctionType.Polar ? TransformationsComponent.TransformPolarToCartesian(result) : result;
+                result = TransformationsComponent.TransformPolarToCartesian(result);
             }
             else
             {

@@ -163,7 +163,7 @@ namespace WheelProfile.Configuration
         /// Replacing by index removes the old element before inserting at the same position,
         /// keeping the order of the other entries.
         /// </summary>
-        public new DefinitionFunctionsElement this[int index]
+        public DefinitionFunctionsElement this[int index]
         {
             get
             {
@@ -242,7 +242,7 @@ namespace WheelProfile.Configuration
             }
         }
 
-        public new ItemDefinitionFunctionsElement this[int index]
+        public ItemDefinitionFunctionsElement this[int index]
         {
             get
             {

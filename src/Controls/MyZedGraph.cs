@@ -155,7 +155,7 @@ namespace WheelProfile.Controls
             }
 
             // Calcul du ratio (dépend du redimensionnement du contrôle)
-            float ratio = (float)chartRect.Height / (float)chartRect.Width;
+            float ratio = chartRect.Height / chartRect.Width;
 
             // Initialise l'echelle en y
             pane.YAxis.Scale.Max = pane.YAxis.Scale.Min + ratio * (pane.XAxis.Scale.Max - pane.XAxis.Scale.Min);

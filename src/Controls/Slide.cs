@@ -26,7 +26,7 @@ namespace WheelProfile.Controls
             trackBar1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             txtValue.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 
-            trackBar1.ValueChanged += new EventHandler(TrackBar1_ValueChanged); ;
+            trackBar1.ValueChanged += new EventHandler(TrackBar1_ValueChanged);
             txtValue.TextChanged += new EventHandler(TxtValue_TextChanged);
             txtValue.KeyDown += TxtValue_KeyDown;
 

@@ -71,8 +71,7 @@ namespace WheelProfile.Helper
         public static IEnumerable<object> ConvertToEnumArray(Type enumType, string values, char sep)
         {
             // An empty string still yields one empty item, which Enum.Parse rejects.
-            var array = values.Split(sep);
-            return ConvertToEnumArray(enumType, array);
+            return ConvertToEnumArray(enumType, values.Split(sep));
         }
 
         #endregion Public Methods
