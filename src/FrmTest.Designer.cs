@@ -8,7 +8,7 @@ namespace WheelProfile
         private global::System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.PropertyGrid propertyGrid1;
         private System.Windows.Forms.Button btnGraph;
-        private System.Windows.Forms.PropertyGrid propg2;
+        private System.Windows.Forms.PropertyGrid propgPane;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.PropertyGrid propgXAxis;
         private System.Windows.Forms.PropertyGrid propgYAxis;
@@ -39,7 +39,7 @@ namespace WheelProfile
             this.txtInfos = new System.Windows.Forms.TextBox();
             this.propertyGrid1 = new System.Windows.Forms.PropertyGrid();
             this.btnGraph = new System.Windows.Forms.Button();
-            this.propg2 = new System.Windows.Forms.PropertyGrid();
+            this.propgPane = new System.Windows.Forms.PropertyGrid();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.propgXAxis = new System.Windows.Forms.PropertyGrid();
             this.propgYAxis = new System.Windows.Forms.PropertyGrid();
@@ -100,15 +100,15 @@ namespace WheelProfile
             this.btnGraph.UseVisualStyleBackColor = true;
             this.btnGraph.Click += new System.EventHandler(this.btnGraph_Click);
             // 
-            // propg2
+            // propgPane
             // 
-            this.propg2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.propgPane.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.propg2.LineColor = System.Drawing.SystemColors.ControlDark;
-            this.propg2.Location = new System.Drawing.Point(657, 168);
-            this.propg2.Name = "propg2";
-            this.propg2.Size = new System.Drawing.Size(248, 283);
-            this.propg2.TabIndex = 4;
+            this.propgPane.LineColor = System.Drawing.SystemColors.ControlDark;
+            this.propgPane.Location = new System.Drawing.Point(657, 168);
+            this.propgPane.Name = "propgPane";
+            this.propgPane.Size = new System.Drawing.Size(248, 283);
+            this.propgPane.TabIndex = 4;
 
             // 
             // btnRefresh
@@ -183,7 +183,7 @@ namespace WheelProfile
             this.Controls.Add(this.propgYAxis);
             this.Controls.Add(this.propgXAxis);
             this.Controls.Add(this.btnRefresh);
-            this.Controls.Add(this.propg2);
+            this.Controls.Add(this.propgPane);
             this.Controls.Add(this.btnGraph);
             this.Controls.Add(this.propertyGrid1);
             this.Controls.Add(this.txtInfos);

@@ -112,7 +112,7 @@ namespace WheelProfile
         {
             GraphPane gp = zgc.GraphPane;
 
-            this.propg2.SelectedObject = gp;
+            this.propgPane.SelectedObject = gp;
             this.propgXAxis.SelectedObject = gp.XAxis;
             this.propgYAxis.SelectedObject = gp.YAxis;
 
